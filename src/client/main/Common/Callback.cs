@@ -1,0 +1,5 @@
+namespace fennorix.Common
+{
+	public delegate void Callback();
+	public delegate void CallbackArg<T>(T arg);
+}
