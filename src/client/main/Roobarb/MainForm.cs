@@ -135,9 +135,9 @@ namespace fennorix.CarotEngine.Roobarb
 				//cache bitmaps and dice
 				foreach (var c in characters.Values)
 				{
-					var image = Image.FromFile(Path.Combine(diRoot.FullName, c.source));
-					foreach (var v in c.views.Values)
-						v.dice(c.tcol, image);
+					using (var image = Image.FromFile(Path.Combine(diRoot.FullName, c.source)))
+						foreach (var v in c.views.Values)
+							v.dice(c.tcol, image);
 				}
 
 				//rebuild UI

@@ -129,5 +129,24 @@ namespace fennorix.CarotEngine.Roobarb.Tests
 			var e = Assert.Throws<Exception>(() => new MainForm(Path.Combine(dir, "missing.xml")));
 			Assert.Equal("You specified a %1 that does not exist!", e.Message);
 		}
+
+		[Fact]
+		public void a_start_with_no_path_says_what_it_needs()
+		{
+			//the box is modal: a timer in its loop finds and closes it
+			var shown = false;
+			var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+			timer.Tick += (s, e) =>
+			{
+				var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roobarb");
+				if (box == null) return;
+				shown = true;
+				box.Close();
+			};
+			var main = typeof(MainForm).Assembly.GetType("fennorix.CarotEngine.Roobarb.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			main.Invoke(null, new object[] { new string[0] });
+			timer.Dispose();
+			Assert.True(shown);
+		}
 	}
 }
