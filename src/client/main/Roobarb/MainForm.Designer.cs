@@ -128,7 +128,7 @@ namespace fennorix.CarotEngine.Roobarb
 			this.tbb1x.Name = "tbb1x";
 			this.tbb1x.Size = new System.Drawing.Size(32, 17);
 			this.tbb1x.Text = "1X";
-			this.tbb1x.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.tbb1x.Click += new System.EventHandler(this.tbbMagnify_Click);
 			// 
 			// tbb2x
 			// 
@@ -137,7 +137,7 @@ namespace fennorix.CarotEngine.Roobarb
 			this.tbb2x.Name = "tbb2x";
 			this.tbb2x.Size = new System.Drawing.Size(32, 17);
 			this.tbb2x.Text = "2X";
-			this.tbb2x.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.tbb2x.Click += new System.EventHandler(this.tbbMagnify_Click);
 			// 
 			// tbb3x
 			// 
@@ -146,7 +146,7 @@ namespace fennorix.CarotEngine.Roobarb
 			this.tbb3x.Name = "tbb3x";
 			this.tbb3x.Size = new System.Drawing.Size(32, 17);
 			this.tbb3x.Text = "3X";
-			this.tbb3x.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.tbb3x.Click += new System.EventHandler(this.tbbMagnify_Click);
 			// 
 			// tbb4x
 			// 
@@ -155,7 +155,7 @@ namespace fennorix.CarotEngine.Roobarb
 			this.tbb4x.Name = "tbb4x";
 			this.tbb4x.Size = new System.Drawing.Size(32, 17);
 			this.tbb4x.Text = "4X";
-			this.tbb4x.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.tbb4x.Click += new System.EventHandler(this.tbbMagnify_Click);
 			// 
 			// tbb5x
 			// 
@@ -164,7 +164,7 @@ namespace fennorix.CarotEngine.Roobarb
 			this.tbb5x.Name = "tbb5x";
 			this.tbb5x.Size = new System.Drawing.Size(32, 17);
 			this.tbb5x.Text = "5X";
-			this.tbb5x.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.tbb5x.Click += new System.EventHandler(this.tbbMagnify_Click);
 			// 
 			// splitContainer3
 			// 

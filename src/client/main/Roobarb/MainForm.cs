@@ -247,7 +247,7 @@ namespace fennorix.CarotEngine.Roobarb
 		SHA1 sha1 = SHA1.Create();
 
 		#region magnify
-		private void toolStripButton2_Click(object sender, EventArgs e)
+		private void tbbMagnify_Click(object sender, EventArgs e)
 		{
 			foreach (var tsb in new[] { tbb1x, tbb2x, tbb3x, tbb4x, tbb5x })
 				tsb.Checked = false;
